@@ -224,7 +224,7 @@ namespace SOD2ModTool
             return BitConverter.ToSingle(bytesToReturn, 0);
         }
 
-        public static List<int> FindOffsetPattern(byte[] bytes, byte[] pattern, int startIndex, int max = -1, int endOffset = -1)
+        public static List<int> FindOffsetPattern(byte[] bytes, byte[] pattern, int startIndex = 0, int max = -1, int endOffset = -1)
         {
             var offsetList = new List<int>();
             // Candidates are found by the first pattern byte, and then the whole pattern is
