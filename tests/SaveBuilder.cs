@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -95,5 +96,27 @@ namespace SOD2ModTool.Tests
             File.WriteAllBytes(path, bytes ?? Build());
             return path;
         }
+    }
+
+    /// <summary>Drives Form1 as the program joins it: open a built save, edit controls, Save As, read back.</summary>
+    public static class FormDriver
+    {
+        public static Form1 Open(byte[] bytes = null)
+        {
+            var form = new Form1();
+            form.OpenSave(SaveBuilder.Write(bytes));
+            return form;
+        }
+
+        public static T Get<T>(this Form1 form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        public static DaytonSaveGame SaveAndReload(this Form1 form)
+        {
+            var path = Path.GetTempFileName();
+            form.SaveAs(path);
+            return new DaytonSaveGame(path);
+        }
+
+        public static int Count(byte[] bytes, byte[] pattern) => Utils.FindOffsetPattern(bytes, pattern).Count;
     }
 }
