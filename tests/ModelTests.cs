@@ -26,7 +26,7 @@ namespace SOD2ModTool.Tests
             var form = FormDriver.Open();
             form.Get<System.Windows.Forms.TextBox>("textBoxFirstName").Text = "Alicia";
             form.Get<System.Windows.Forms.DataGridView>("dataGridViewVehicles")[0, 0].Value = "/Game/Art/Driveables/Truck/BP_Truck.BP_Truck_C";
-            Form1.newCommunityText = "Reds";
+            form.Get<System.Windows.Forms.TextBox>("textBoxCommunityName").Text = "Reds";
             var first = Path.GetTempFileName();
             var second = Path.GetTempFileName();
 
