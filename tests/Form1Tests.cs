@@ -11,9 +11,8 @@ namespace SOD2ModTool.Tests
         {
             foreach (var file in Directory.GetFiles("Resources", "*.txt"))
                 File.WriteAllText(file, "");
-            var form = new Form1();
 
-            form.OpenSave(SaveBuilder.Write());
+            var form = FormDriver.Open();
 
             var game = form.saveGame;
             Assert.Equal(17, game.DaysSurvived.Value);
@@ -43,8 +42,7 @@ namespace SOD2ModTool.Tests
         [Fact]
         public void SaveAsOfAnUnchangedSaveWritesTheSameBytes()
         {
-            var form = new Form1();
-            form.OpenSave(SaveBuilder.Write());
+            var form = FormDriver.Open();
             var output = Path.GetTempFileName();
 
             form.SaveAs(output);
