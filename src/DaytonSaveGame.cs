@@ -414,23 +414,26 @@ namespace SOD2ModTool
                         // Other copies of the old first name are searched for in the updated
                         // bytes, so the primary copy already holds the new text.
                         Survivors[i].LoadFirstNameDuplicateOffsets(bytes.ToArray(), oldFirstName);
-                        if (Survivors[i].FirstNameStartOffsetDuplicates.Count > 0)
+                        // The rescans below replace Survivors[i], so its copies and old length are
+                        // kept here. Each resized copy moves the later ones by the same amount.
+                        Survivor survivor = Survivors[i];
+                        if (survivor.FirstNameStartOffsetDuplicates.Count > 0)
                         {
-                            for (int j = 0; j < Survivors[i].FirstNameStartOffsetDuplicates.Count; j++)
+                            for (int j = 0; j < survivor.FirstNameStartOffsetDuplicates.Count; j++)
                             {
-                                int startOffset = Survivors[i].FirstNameStartOffsetDuplicates[j];
+                                int startOffset = survivor.FirstNameStartOffsetDuplicates[j] + j * (NewSurvivors[i].FirstName.Length + 1 - survivor.FirstNameLength);
                                 int lengthOffset = startOffset - 4;
                                 // Position of the copy's terminator under the old length. Extra
                                 // zeros go just before it, as with the community name copy.
-                                int e = startOffset + Survivors[i].FirstNameLength - 1;
-                                if (NewSurvivors[i].FirstName.Length + 1 > Survivors[i].FirstNameLength)
+                                int e = startOffset + survivor.FirstNameLength - 1;
+                                if (NewSurvivors[i].FirstName.Length + 1 > survivor.FirstNameLength)
                                 {
-                                    var newByte = new byte[NewSurvivors[i].FirstName.Length + 1 - Survivors[i].FirstNameLength];
+                                    var newByte = new byte[NewSurvivors[i].FirstName.Length + 1 - survivor.FirstNameLength];
                                     bytes.InsertRange(e, newByte);
                                 }
-                                else if (NewSurvivors[i].FirstName.Length + 1 < Survivors[i].FirstNameLength)
+                                else if (NewSurvivors[i].FirstName.Length + 1 < survivor.FirstNameLength)
                                 {
-                                    int c = Survivors[i].FirstNameLength - NewSurvivors[i].FirstName.Length - 1;
+                                    int c = survivor.FirstNameLength - NewSurvivors[i].FirstName.Length - 1;
                                     for (int k = 0; k < c; k++)
                                         bytes.RemoveAt(startOffset);
                                 }
@@ -474,21 +477,22 @@ namespace SOD2ModTool
                         }
 
                         Survivors[i].LoadLastNameDuplicateOffsets(bytes.ToArray(), oldLastName);
-                        if (Survivors[i].LastNameStartOffsetDuplicates.Count > 0)
+                        Survivor survivor = Survivors[i];
+                        if (survivor.LastNameStartOffsetDuplicates.Count > 0)
                         {
-                            for (int j = 0; j < Survivors[i].LastNameStartOffsetDuplicates.Count; j++)
+                            for (int j = 0; j < survivor.LastNameStartOffsetDuplicates.Count; j++)
                             {
-                                int startOffset = Survivors[i].LastNameStartOffsetDuplicates[j];
+                                int startOffset = survivor.LastNameStartOffsetDuplicates[j] + j * (NewSurvivors[i].LastName.Length + 1 - survivor.LastNameLength);
                                 int lengthOffset = startOffset - 4;
-                                int e = startOffset + Survivors[i].LastNameLength - 1;
-                                if (NewSurvivors[i].LastName.Length + 1 > Survivors[i].LastNameLength)
+                                int e = startOffset + survivor.LastNameLength - 1;
+                                if (NewSurvivors[i].LastName.Length + 1 > survivor.LastNameLength)
                                 {
-                                    var newByte = new byte[NewSurvivors[i].LastName.Length + 1 - Survivors[i].LastNameLength];
+                                    var newByte = new byte[NewSurvivors[i].LastName.Length + 1 - survivor.LastNameLength];
                                     bytes.InsertRange(e, newByte);
                                 }
-                                else if (NewSurvivors[i].LastName.Length + 1 < Survivors[i].LastNameLength)
+                                else if (NewSurvivors[i].LastName.Length + 1 < survivor.LastNameLength)
                                 {
-                                    int c = Survivors[i].LastNameLength - NewSurvivors[i].LastName.Length - 1;
+                                    int c = survivor.LastNameLength - NewSurvivors[i].LastName.Length - 1;
                                     for (int k = 0; k < c; k++)
                                         bytes.RemoveAt(startOffset);
                                 }

@@ -16,16 +16,22 @@ namespace SOD2ModTool
             AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
             Application.Run(new Form1());
         }
+        static Assembly naudioAssembly;
         /// <summary>
-        /// args.Name is not checked, so every failed lookup gets the embedded NAudio assembly.
+        /// Only a failed NAudio lookup gets the embedded assembly, which is loaded once.
         /// </summary>
         static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
+            if (new AssemblyName(args.Name).Name != "NAudio")
+                return null;
+            if (naudioAssembly != null)
+                return naudioAssembly;
             using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("SOD2ModTool.NAudio.dll"))
             {
                 byte[] assemblyData = new byte[stream.Length];
                 stream.Read(assemblyData, 0, assemblyData.Length);
-                return Assembly.Load(assemblyData);
+                naudioAssembly = Assembly.Load(assemblyData);
+                return naudioAssembly;
             }
         }
     }

@@ -18,6 +18,7 @@ namespace SOD2ModTool
 
             // The form is created and run on this thread because a Windows Forms control belongs
             // to the thread running its message loop.
+            loadingScreenForm = null;
             loadingScreenThread = new Thread(() =>
             {
                 loadingScreenForm = new LoadingForm(text);
@@ -27,9 +28,11 @@ namespace SOD2ModTool
 
             loadingScreenThread.Start();
 
-            // Gives the new thread time to assign loadingScreenForm. HideLoadingScreen does
-            // nothing while it is still null.
+            // Waits until the new thread has shown loadingScreenForm, because HideLoadingScreen
+            // does nothing while it is null or hidden.
             Thread.Sleep(500);
+            while (loadingScreenForm == null || !loadingScreenForm.Visible)
+                Thread.Sleep(10);
         }
 
 
@@ -92,7 +95,7 @@ namespace SOD2ModTool
         public static byte[] ReadBytesUntilOffset(byte[] bytes, int start, int end)
         {
             // Copies bytes from start up to, but not including, end. start must not exceed end.
-            var bytesToReturn = new byte[end - start + 1];
+            var bytesToReturn = new byte[end - start];
             var count = 0;
             while (start != end)
             {
@@ -377,8 +380,9 @@ namespace SOD2ModTool
                 if (patternsWithUnknown.Count > 0)
                 {
                     var strToConvert = segmentCheck.Split(' ');
+                    // The window holds the bytes in read order, so a pattern index is mirrored.
                     foreach (var patternWithUnknown in patternsWithUnknown)
-                        strToConvert[patternWithUnknown] = "";
+                        strToConvert[byteSegment.Length - 1 - patternWithUnknown] = "";
                     var newStr = "";
                     foreach (var str in strToConvert)
                     {

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace SOD2ModTool.Tests
@@ -60,6 +62,18 @@ namespace SOD2ModTool.Tests
             Utils.HideLoadingScreen();
 
             Assert.True(Utils.loadingScreenThread.Join(5000));
+        }
+
+        [Fact]
+        public void AssemblyResolveAnswersOnlyNAudioAndLoadsItOnce()
+        {
+            var resolve = typeof(Form1).Assembly.GetType("SOD2ModTool.Program").GetMethod("CurrentDomain_AssemblyResolve", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<string, Assembly> lookup = name => (Assembly)resolve.Invoke(null, new object[] { null, new ResolveEventArgs(name) });
+
+            Assert.Null(lookup("SOD2ModTool.resources, Version=1.0.0.0, Culture=de, PublicKeyToken=null"));
+            var naudio = lookup("NAudio, Version=1.10.0.0, Culture=neutral, PublicKeyToken=null");
+            Assert.Equal("NAudio", naudio.GetName().Name);
+            Assert.Same(naudio, lookup("NAudio, Version=1.10.0.0, Culture=neutral, PublicKeyToken=null"));
         }
     }
 }

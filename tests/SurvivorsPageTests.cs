@@ -28,6 +28,22 @@ namespace SOD2ModTool.Tests
         }
 
         [Fact]
+        public void RenamingASurvivorChangesEveryLaterCopyOfItsNames()
+        {
+            var copies = new[] { "Moore", "Alice", "Moore" }.SelectMany(x => SaveBuilder.S(x).Concat(SaveBuilder.S("Visited")).Concat(new byte[16]));
+            var form = FormDriver.Open(SaveBuilder.Build().Concat(copies).ToArray());
+
+            form.Get<TextBox>("textBoxFirstName").Text = "Alicia";
+            form.Get<TextBox>("textBoxLastName").Text = "Moo";
+            var alicia = form.SaveAndReload().Survivors[0];
+            Assert.Equal("Alicia Moo", alicia.FirstName + " " + alicia.LastName);
+
+            var visited = SaveBuilder.S("Visited");
+            Assert.Equal(2, FormDriver.Count(DaytonSaveGame.Bytes, SaveBuilder.S("Alicia").Concat(visited).ToArray()));
+            Assert.Equal(2, FormDriver.Count(DaytonSaveGame.Bytes, SaveBuilder.S("Moo").Concat(visited).ToArray()));
+        }
+
+        [Fact]
         public void ChangingTheOtherFieldsAndTheGearIsWritten()
         {
             var form = FormDriver.Open();

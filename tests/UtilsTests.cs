@@ -25,6 +25,7 @@ namespace SOD2ModTool.Tests
             Assert.Equal(4, Utils.FindOffsetPattern2(bytes, "01 02", 1));
             Assert.Equal(7, Utils.FindOffsetPattern2(bytes, "4A ?? 0B", 1));
             Assert.Equal(4, Utils.FindOffsetPattern2Reverse(bytes, "4A ?? 0B", 8));
+            Assert.Equal(1, Utils.FindOffsetPattern2Reverse(bytes, "4A ?? 02 4A", 8));
         }
 
         [Fact]
@@ -37,7 +38,7 @@ namespace SOD2ModTool.Tests
             Assert.Equal(3, Utils.ReadBytesUntilNotByteReverse(bytes, 5, 0x00));
             Assert.True(Utils.ReadBytesAmountReverseUntilByte(bytes, 3, 1, 0x00));
             Assert.False(Utils.ReadBytesAmountReverseUntilByte(bytes, 2, 2, 0x00));
-            Assert.Equal(new byte[] { 0x41, 0x42, 0x00 }, Utils.ReadBytesUntilOffset(bytes, 0, 2));
+            Assert.Equal(new byte[] { 0x41, 0x42 }, Utils.ReadBytesUntilOffset(bytes, 0, 2));
             Assert.Equal(5, Utils.ReadInt32(bytes, 5));
             Assert.Equal("AB\0C", Utils.ReadStringBytes(bytes, 0, 4));
         }
