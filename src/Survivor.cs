@@ -387,79 +387,74 @@ namespace SOD2ModTool
         }
 
         /// <summary>
-        /// Collects skill and trait entries between the first pattern at or after startOffset and
-        /// the next offset2 pattern. The lists are appended to, not cleared.
+        /// Collects skill and trait entries between the first Skills marker at or after startOffset
+        /// and the Equipment marker after it, at endOffset. The lists are appended to, not cleared.
         /// </summary>
         public void LoadSkillsTraits(byte[] bytes, int startOffset)
         {
             int offset = Utils.FindOffsetPattern2(bytes, "53 6B 69 6C 6C 73", startOffset);
-            int offset2 = Utils.FindOffsetPattern2(bytes, "45 71 75 69 70 6D 65 6E 74", offset);
+            int endOffset = Utils.FindOffsetPattern2(bytes, "45 71 75 69 70 6D 65 6E 74", offset);
 
-            int o = offset;
             List<int> offsets;
-            // offset2 bounds the search. The check below also drops entries whose length byte lies
-            // at or past it.
-            offsets = Utils.FindOffsetPattern(bytes, new byte[] { 0x53, 0x6B, 0x69, 0x6C, 0x6C, 0x52, 0x65, 0x73, 0x6F, 0x75, 0x72, 0x63, 0x65, 0x49, 0x44 }, offset, -1, offset2); // SkillResourceID
+            // endOffset bounds the search. The check below also drops entries whose length byte
+            // lies at or past it.
+            offsets = Utils.FindOffsetPattern(bytes, new byte[] { 0x53, 0x6B, 0x69, 0x6C, 0x6C, 0x52, 0x65, 0x73, 0x6F, 0x75, 0x72, 0x63, 0x65, 0x49, 0x44 }, offset, -1, endOffset); // SkillResourceID
 
             for (int i = 0; i < offsets.Count; i++)
             {
-                o = offsets[i];
-
-                SkillResourceID sobj = new SkillResourceID();
+                SkillResourceID skill = new SkillResourceID();
 
                 // The length byte is 42 past each match. For example, length 8 gives 7 characters,
                 // and the level byte sits at NameEndOffset + 43.
-                sobj.NameLengthOffset = o + 42;
-                sobj.NameLength = bytes[sobj.NameLengthOffset];
+                skill.NameLengthOffset = offsets[i] + 42;
+                skill.NameLength = bytes[skill.NameLengthOffset];
 
-                sobj.NameStartOffset = sobj.NameLengthOffset + 4;
-                sobj.NameEndOffset = sobj.NameStartOffset + sobj.NameLength - 1;
-                sobj.NameStopOffset = sobj.NameEndOffset + 1;
+                skill.NameStartOffset = skill.NameLengthOffset + 4;
+                skill.NameEndOffset = skill.NameStartOffset + skill.NameLength - 1;
+                skill.NameStopOffset = skill.NameEndOffset + 1;
 
-                sobj.Name = Utils.ReadStringBytes(bytes, sobj.NameStartOffset, sobj.NameLength - 1);
+                skill.Name = Utils.ReadStringBytes(bytes, skill.NameStartOffset, skill.NameLength - 1);
 
                 // CurrentLevel is a single byte.
-                sobj.CurrentLevelOffset = sobj.NameEndOffset + 43;
-                sobj.CurrentLevel = bytes[sobj.CurrentLevelOffset];
+                skill.CurrentLevelOffset = skill.NameEndOffset + 43;
+                skill.CurrentLevel = bytes[skill.CurrentLevelOffset];
 
-                // A match just before offset2 can have its length byte past it; such entries are
+                // A match just before endOffset can have its length byte past it; such entries are
                 // skipped.
-                if (sobj.NameLengthOffset < offset2)
+                if (skill.NameLengthOffset < endOffset)
                 {
                     if (bytes == DaytonSaveGame.Bytes)
                     {
-                        Utils.AddLineIfNotInFile("Resources/SkillResourceIDs.txt", sobj.Name, true);
+                        Utils.AddLineIfNotInFile("Resources/SkillResourceIDs.txt", skill.Name, true);
                     }
-                    SkillResourceIDs.Add(sobj);
+                    SkillResourceIDs.Add(skill);
                 }
             }
 
             // Traits
-            offsets = Utils.FindOffsetPattern(bytes, new byte[] { 0x54, 0x72, 0x61, 0x69, 0x74, 0x52, 0x65, 0x73, 0x6F, 0x75, 0x72, 0x63, 0x65, 0x49, 0x44 }, offset, -1, offset2); // TraitResourceID
+            offsets = Utils.FindOffsetPattern(bytes, new byte[] { 0x54, 0x72, 0x61, 0x69, 0x74, 0x52, 0x65, 0x73, 0x6F, 0x75, 0x72, 0x63, 0x65, 0x49, 0x44 }, offset, -1, endOffset); // TraitResourceID
 
             for (int i = 0; i < offsets.Count; i++)
             {
-                o = offsets[i];
-
-                TraitResourceID sobj = new TraitResourceID();
+                TraitResourceID trait = new TraitResourceID();
 
                 // Same layout as the skill entries, with no level byte.
-                sobj.NameLengthOffset = o + 42;
-                sobj.NameLength = bytes[sobj.NameLengthOffset];
+                trait.NameLengthOffset = offsets[i] + 42;
+                trait.NameLength = bytes[trait.NameLengthOffset];
 
-                sobj.NameStartOffset = sobj.NameLengthOffset + 4;
-                sobj.NameEndOffset = sobj.NameStartOffset + sobj.NameLength - 1;
-                sobj.NameStopOffset = sobj.NameEndOffset + 1;
+                trait.NameStartOffset = trait.NameLengthOffset + 4;
+                trait.NameEndOffset = trait.NameStartOffset + trait.NameLength - 1;
+                trait.NameStopOffset = trait.NameEndOffset + 1;
 
-                sobj.Name = Utils.ReadStringBytes(bytes, sobj.NameStartOffset, sobj.NameLength - 1);
+                trait.Name = Utils.ReadStringBytes(bytes, trait.NameStartOffset, trait.NameLength - 1);
 
-                if (sobj.NameLengthOffset < offset2)
+                if (trait.NameLengthOffset < endOffset)
                 {
                     if (bytes == DaytonSaveGame.Bytes)
                     {
-                        Utils.AddLineIfNotInFile("Resources/TraitResourceIDs.txt", sobj.Name, true);
+                        Utils.AddLineIfNotInFile("Resources/TraitResourceIDs.txt", trait.Name, true);
                     }
-                    TraitResourceIDs.Add(sobj);
+                    TraitResourceIDs.Add(trait);
                 }
             }
         }
@@ -479,15 +474,15 @@ namespace SOD2ModTool
 
             // Encoding.ASCII turns non-ASCII characters into '?' bytes, so such names match '?' in
             // the file.
-            List<int> naoffsets = Utils.FindOffsetPattern(bytes, Encoding.ASCII.GetBytes(oldName), FirstNameStopOffset, -1, -1);
+            List<int> nameOffsets = Utils.FindOffsetPattern(bytes, Encoding.ASCII.GetBytes(oldName), FirstNameStopOffset, -1, -1);
 
-            if (naoffsets.Count > 0)
+            if (nameOffsets.Count > 0)
             {
-                foreach (int naoffset in naoffsets)
+                foreach (int nameOffset in nameOffsets)
                 {
-                    if (bytes[naoffset + FirstNameLength + 4] == 86)
+                    if (bytes[nameOffset + FirstNameLength + 4] == 86)
                     {
-                        FirstNameStartOffsetDuplicates.Add(naoffset);
+                        FirstNameStartOffsetDuplicates.Add(nameOffset);
                     }
                 }
             }
@@ -503,15 +498,15 @@ namespace SOD2ModTool
                 return;
             }
 
-            List<int> naoffsets = Utils.FindOffsetPattern(bytes, Encoding.ASCII.GetBytes(oldName), LastNameStopOffset, -1, -1);
+            List<int> nameOffsets = Utils.FindOffsetPattern(bytes, Encoding.ASCII.GetBytes(oldName), LastNameStopOffset, -1, -1);
 
-            if (naoffsets.Count > 0)
+            if (nameOffsets.Count > 0)
             {
-                foreach (int naoffset in naoffsets)
+                foreach (int nameOffset in nameOffsets)
                 {
-                    if (bytes[naoffset + LastNameLength + 4] == 86)
+                    if (bytes[nameOffset + LastNameLength + 4] == 86)
                     {
-                        LastNameStartOffsetDuplicates.Add(naoffset);
+                        LastNameStartOffsetDuplicates.Add(nameOffset);
                     }
                 }
             }
