@@ -351,19 +351,19 @@ namespace SOD2ModTool
                     // Matches were found before any insertion, and each earlier match has since
                     // grown by 2 bytes. So match i now sits i * 2 bytes later: the third match (i
                     // = 2) is 4 bytes further on.
-                    int offset1 = levels[i] + (i * 2); //length
-                    int offset2 = offset1 + 4; //start
-                    int offset3 = offset1 + 26; //end
+                    int lengthOffset = levels[i] + (i * 2);
+                    int startOffset = lengthOffset + 4;
+                    int endOffset = lengthOffset + 26;
                     // 24 is the 23 characters of the new text plus the one extra byte the length
                     // counts.
-                    bytes[offset1] = Convert.ToByte(24);
+                    bytes[lengthOffset] = Convert.ToByte(24);
                     // Two zero bytes make room for the longer text before it is written over the
                     // field.
-                    bytes.Insert(offset3, 0x00);
-                    bytes.Insert(offset3, 0x00);
+                    bytes.Insert(endOffset, 0x00);
+                    bytes.Insert(endOffset, 0x00);
 
                     newBytes = Encoding.ASCII.GetBytes("EScoutedLevel::Advanced");
-                    offset = offset2;
+                    offset = startOffset;
                     for (int j = 0; j < newBytes.Length; j++)
                     {
                         bytes[offset] = newBytes[j];

@@ -60,7 +60,7 @@ namespace SOD2ModTool
 
         public static void AddLineIfNotInFile(string fileName, string text, bool sort = true)
         {
-            var fileExisting = false;
+            var lineInFile = false;
 
             // The file must already exist. Lines match when equal after trimming, but text is
             // added as given.
@@ -70,12 +70,12 @@ namespace SOD2ModTool
             {
                 if (line.Trim() == text.Trim())
                 {
-                    fileExisting = true;
+                    lineInFile = true;
                     return;//Line is in the file
                 }
             }
 
-            if (!fileExisting)
+            if (!lineInFile)
             {
                 fileLines.Add(text);
                 // Sorting rewrites the whole file in culture-aware order, so existing lines may
