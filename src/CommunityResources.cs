@@ -56,10 +56,9 @@ namespace SOD2ModTool
             
             for (int i = 0; i < offsets.Count; i++)
             {
-                int offset = offsets[i] + 46;
                 // A byte above 6 casts to an unnamed ResourceType value rather than failing.
                 ResourceTypes.Add((ResourceType)bytes[offsets[i] + 41]);
-                Offsets.Add(offset);
+                Offsets.Add(offsets[i] + 46);
             }
         }
     }

@@ -132,8 +132,7 @@ namespace SOD2ModTool
             {
                 if (reload)
                 {
-                    var vehicle = new Vehicle(starts[i], bytes);
-                    Vehicles.Add(vehicle);
+                    Vehicles.Add(new Vehicle(starts[i], bytes));
                 }
                 else
                 {
@@ -163,8 +162,7 @@ namespace SOD2ModTool
             {
                 if (reload)
                 {
-                    var item = new Item(starts[i], bytes);
-                    Items.Add(item);
+                    Items.Add(new Item(starts[i], bytes));
                 }
                 else
                 {
@@ -194,8 +192,7 @@ namespace SOD2ModTool
             {
                 if (reload)
                 {
-                    var facility = new Facility(starts[i], bytes);
-                    Facilities.Add(facility);
+                    Facilities.Add(new Facility(starts[i], bytes));
                 }
                 else
                 {

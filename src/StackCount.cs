@@ -39,8 +39,7 @@ namespace SOD2ModTool
 
             for (int i = 0; i < offsets.Count; i++)
             {
-                int offset = offsets[i] + 36;
-                Offsets.Add(offset);
+                Offsets.Add(offsets[i] + 36);
             }
         }
     }
